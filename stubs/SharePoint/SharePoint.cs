@@ -1,6 +1,5 @@
 // Stand-in for SharePoint's server object model, with only the members that WebDemo calls.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Web;
 
@@ -61,27 +60,22 @@ namespace Microsoft.SharePoint
 
     public class SPListItem
     {
-        private readonly Dictionary<string, string> fields = new Dictionary<string, string>();
+        private readonly string path;
 
-        internal SPListItem(string fieldsPath)
+        internal SPListItem(string path)
         {
-            if (!File.Exists(fieldsPath))
-                return;
-            foreach (string line in File.ReadAllLines(fieldsPath))
-            {
-                int at = line.IndexOf('=');
-                if (at > 0)
-                    fields[line.Substring(0, at)] = line.Substring(at + 1);
-            }
+            this.path = path;
         }
 
         public object this[string name]
         {
             get
             {
-                if (!fields.ContainsKey(name))
-                    throw new ArgumentException(name);
-                return fields[name];
+                if (File.Exists(path))
+                    foreach (string line in File.ReadAllLines(path))
+                        if (line.StartsWith(name + "="))
+                            return line.Substring(name.Length + 1);
+                throw new ArgumentException(name);
             }
         }
     }
