@@ -29,7 +29,7 @@ done
 e=$(post "$page" "/Shared Documents/Notes.txt")
 grep -qF ">Document does not contain preview<" <<< "$e"; ok "no preview column"
 r=$(post "$e" "$R")
-! grep -q lblError <<< "$r"; ok "earlier error hidden"
+! grep -q lblError <<< "$r" && grep -qF "src=\"$D.aspx" <<< "$r"; ok "earlier error hidden"
 
 kill $(cat obj/fastcgi.pid obj/nginx.pid)
 echo "$pass passed, $fail failed"
